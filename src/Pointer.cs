@@ -19,26 +19,34 @@ public class Pointer : MonoBehaviour
 	}
 	public void OnLeftPointerDown()
 	{
+		this.left = true;
 	}
 	public void OnLeftPointerUp()
 	{
+		this.left = false;
 	}
 	public void OnRightPointerDown()
 	{
+		this.right = true;
 	}
 	public void OnRightPointerUp()
 	{
+		this.right = false;
 	}
 	public void OnUpPointerDown()
 	{
+		this.up = true;
 	}
 	public void OnUpPointerUp()
 	{
+		this.up = false;
 	}
 	public void OnDownPointerDown()
 	{
+		this.down = true;
 	}
 	public void OnDownPointerUp()
 	{
+		this.down = false;
 	}
 }

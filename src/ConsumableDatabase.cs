@@ -9,7 +9,7 @@ public class ConsumableDatabase : MonoBehaviour
 	{
 		Inst = this;
 	}
-	public static Consumable GetConsumbale(Consumable.ConsumableType type)
+	public static Consumable GetConsumable(Consumable.ConsumableType type)
 	{
 		return Inst.consumables.Find(consumable => consumable.type == type);
 	}

@@ -55,7 +55,7 @@ public class Inventory_Zone : MonoBehaviour
 	{
 		if (PlayerData.instance.consumables[m_PowerupToUse] > 0)
 		{
-			Consumable consumbale = ConsumableDatabase.GetConsumbale(m_PowerupToUse);
+			Consumable consumable = ConsumableDatabase.GetConsumable(m_PowerupToUse);
 			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.Inventory_Prefab);
 			// Naming by enum value lets Update map the button back to its count.
 			gameObject.name = string.Empty + m_PowerupToUse;
@@ -63,9 +63,9 @@ public class Inventory_Zone : MonoBehaviour
 			this.POwer_Buttons.Add(gameObject);
 			Inventory component = gameObject.GetComponent<Inventory>();
 			// Without a database entry the button keeps the prefab's icon and count text.
-			if (consumbale != null)
+			if (consumable != null)
 			{
-				component.Icon.sprite = consumbale.icon;
+				component.Icon.sprite = consumable.icon;
 				component.Count.text = string.Empty + PlayerData.instance.consumables[m_PowerupToUse];
 			}
 			switch (m_PowerupToUse.ToString())

@@ -51,71 +51,70 @@ public class Inventory_Zone : MonoBehaviour
 			}
 		}
 	}
-	private void PopulatePowerup(Consumable.ConsumableType m_PowerupToUse)
+	private void PopulatePowerup(Consumable.ConsumableType consumableType)
 	{
-		if (PlayerData.instance.consumables[m_PowerupToUse] > 0)
+		if (PlayerData.instance.consumables[consumableType] > 0)
 		{
-			Consumable consumable = ConsumableDatabase.GetConsumable(m_PowerupToUse);
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.Inventory_Prefab);
+			Consumable consumable = ConsumableDatabase.GetConsumable(consumableType);
+			GameObject button = UnityEngine.Object.Instantiate<GameObject>(this.Inventory_Prefab);
 			// Naming by enum value lets Update map the button back to its count.
-			gameObject.name = string.Empty + m_PowerupToUse;
-			gameObject.transform.SetParent(base.transform, false);
-			this.POwer_Buttons.Add(gameObject);
-			Inventory component = gameObject.GetComponent<Inventory>();
+			button.name = string.Empty + consumableType;
+			button.transform.SetParent(this.transform, false);
+			this.POwer_Buttons.Add(button);
+			Inventory inventory = button.GetComponent<Inventory>();
 			// Without a database entry the button keeps the prefab's icon and count text.
 			if (consumable != null)
 			{
-				component.Icon.sprite = consumable.icon;
-				component.Count.text = string.Empty + PlayerData.instance.consumables[m_PowerupToUse];
+				inventory.Icon.sprite = consumable.icon;
+				inventory.Count.text = string.Empty + PlayerData.instance.consumables[consumableType];
 			}
-			switch (m_PowerupToUse.ToString())
+			switch (consumableType.ToString())
 			{
 			case "COIN_MAG":
-				// The closure captures this call's gameObject, so each button passes its own
-				// object.
-				component.Power.onClick.AddListener(delegate() {
-					CharacterInputController.Inst.On_button("COIN_MAG", gameObject);
+				// The closure captures this call's button, so each button passes its own object.
+				inventory.Power.onClick.AddListener(delegate() {
+					CharacterInputController.Inst.On_button("COIN_MAG", button);
 				});
 				// One inactive copy per owned unit: a count of 3 adds three to Power_1. Powers_
 				// must keep the order of these cases.
-				for (int j = 0; j < PlayerData.instance.consumables[m_PowerupToUse]; j++)
+				for (int j = 0; j < PlayerData.instance.consumables[consumableType]; j++)
 				{
-					GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[0]);
-					gameObject3.SetActive(false);
-					CharacterInputController.Inst.Power_1.Add(gameObject3.GetComponent<Consumable>());
+					GameObject power = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[0]);
+					power.SetActive(false);
+					CharacterInputController.Inst.Power_1.Add(power.GetComponent<Consumable>());
 				}
 				break;
 			case "SCORE_MULTIPLAYER":
-				component.Power.onClick.AddListener(delegate() {
-					CharacterInputController.Inst.On_button("SCORE_MULTIPLAYER", gameObject);
+				inventory.Power.onClick.AddListener(delegate() {
+					CharacterInputController.Inst.On_button("SCORE_MULTIPLAYER", button);
 				});
-				for (int k = 0; k < PlayerData.instance.consumables[m_PowerupToUse]; k++)
+				for (int k = 0; k < PlayerData.instance.consumables[consumableType]; k++)
 				{
-					GameObject gameObject4 = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[1]);
-					gameObject4.SetActive(false);
-					CharacterInputController.Inst.Power_2.Add(gameObject4.GetComponent<Consumable>());
+					GameObject power = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[1]);
+					power.SetActive(false);
+					CharacterInputController.Inst.Power_2.Add(power.GetComponent<Consumable>());
 				}
 				break;
 			case "INVINCIBILITY":
-				component.Power.onClick.AddListener(delegate() {
-					CharacterInputController.Inst.On_button("INVINCIBILITY", gameObject);
+				inventory.Power.onClick.AddListener(delegate() {
+					CharacterInputController.Inst.On_button("INVINCIBILITY", button);
 				});
-				for (int l = 0; l < PlayerData.instance.consumables[m_PowerupToUse]; l++)
+				for (int l = 0; l < PlayerData.instance.consumables[consumableType]; l++)
 				{
-					GameObject gameObject5 = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[2]);
-					gameObject5.SetActive(false);
-					CharacterInputController.Inst.Power_3.Add(gameObject5.GetComponent<Consumable>());
+					GameObject power = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[2]);
+					power.SetActive(false);
+					CharacterInputController.Inst.Power_3.Add(power.GetComponent<Consumable>());
 				}
 				break;
 			case "EXTRALIFE":
-				component.Power.onClick.AddListener(delegate() {
-					CharacterInputController.Inst.On_button("EXTRALIFE", gameObject);
+				inventory.Power.onClick.AddListener(delegate() {
+					CharacterInputController.Inst.On_button("EXTRALIFE", button);
 				});
-				for (int m = 0; m < PlayerData.instance.consumables[m_PowerupToUse]; m++)
+				for (int m = 0; m < PlayerData.instance.consumables[consumableType]; m++)
 				{
-					GameObject gameObject6 = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[3]);
-					gameObject6.SetActive(false);
-					CharacterInputController.Inst.Power_4.Add(gameObject6.GetComponent<Consumable>());
+					GameObject power = UnityEngine.Object.Instantiate<GameObject>(this.Powers_[3]);
+					power.SetActive(false);
+					CharacterInputController.Inst.Power_4.Add(power.GetComponent<Consumable>());
 				}
 				break;
 			}

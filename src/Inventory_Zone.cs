@@ -31,8 +31,7 @@ public class Inventory_Zone : MonoBehaviour
 			{
 				// Names come from the enum in PopulatePowerup; a name matching no case keeps its
 				// last text.
-				string name = this.POwer_Buttons[i].name;
-				switch (name)
+				switch (this.POwer_Buttons[i].name)
 				{
 				case "COIN_MAG":
 					// The count Text must be the first child of the button's first child.

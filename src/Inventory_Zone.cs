@@ -70,7 +70,8 @@ public class Inventory_Zone : MonoBehaviour
 			switch (consumableType.ToString())
 			{
 			case "COIN_MAG":
-				// The closure captures this call's button, so each button passes its own object.
+				// The closure captures this call's button, so each button passes its own
+				// object.
 				inventory.Power.onClick.AddListener(delegate() {
 					CharacterInputController.Inst.On_button("COIN_MAG", button);
 				});
